@@ -8,6 +8,7 @@ public class LetsStart : MonoBehaviour {
 	public Texture2D song;
 	public GUISkin skinz;
 	public static bool scoreView;
+	public string scoreUrl = "http://203.0.113.10:3000/user/";
 
 	private bool scoreFirst;
 
@@ -16,7 +17,7 @@ public class LetsStart : MonoBehaviour {
 		// Set before the first yield, so repeated OnGUI calls in the same view start only one
 		// request.
 		scoreFirst = true;
-		WWW w = new WWW("http://203.0.113.10:3000/user/");
+		WWW w = new WWW(scoreUrl);
 		yield return w;
 		jsonObj =  new JSONObject(w.text);
 	}

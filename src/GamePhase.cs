@@ -1,0 +1,5 @@
+public class GamePhase {
+	public class PhaseType {
+		public static int phase;
+	}
+}

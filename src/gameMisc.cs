@@ -1,0 +1,3 @@
+public class gameMisc {
+	public static bool audioOn;
+}
