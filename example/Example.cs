@@ -15,7 +15,7 @@ public class Example {
 		LetsStart s = new LetsStart { gameObject = new GameObject("menu"), skinz = new GUISkin(), scoreUrl = args[0] };
 		s.SendMessage("Start");
 		LetsStart.scoreView = true;
-		Rect music = new Rect(1700, 40, 101, 96);
+		Rect music = new Rect(Screen.width - 100, 40, 101, 96);
 		foreach (Rect? c in new Rect?[] { null, music, music, new Rect(40, 40, 101, 96) }) {
 			GUI.click = c;
 			s.SendMessage("OnGUI");
