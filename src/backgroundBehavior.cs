@@ -11,7 +11,7 @@ public class backgroundBehavior : MonoBehaviour {
 		else
 		{
 			// Scrolls only in phase 0.
-			if ((int)GamePhase.PhaseType.phase ==  0)transform.position = new Vector3(transform.position.x-0.15f, transform.position.y, 0);
+			if (GamePhase.PhaseType.phase ==  0)transform.position = new Vector3(transform.position.x-0.15f, transform.position.y, 0);
 		} 
 			
 	
