@@ -36,24 +36,24 @@ public class LetsStart : MonoBehaviour {
 		GameObject b = GameObject.Find("ScoreBackground");
 		GameObject t = GameObject.Find("ScoreTable");
 		GameObject tit = GameObject.Find("ScoreTitre");
-		GameObject gg = GameObject.Find("TopScoreFont");
+		GameObject topScoreFont = GameObject.Find("TopScoreFont");
 		
 		if (!scoreView){
 			b.renderer.enabled = false;
 			t.renderer.enabled = false;
 			tit.renderer.enabled = false;
-			gg.renderer.enabled = false;
+			topScoreFont.renderer.enabled = false;
 			// Clearing this on hide makes the next score view fetch the table again.
 			scoreFirst = false;
 			
 		}
 		else{
-			GameObject gginn = GameObject.Find("title");
-			gginn.renderer.enabled = false;
+			GameObject title = GameObject.Find("title");
+			title.renderer.enabled = false;
 			b.renderer.enabled = true;
 			t.renderer.enabled = true;
 			tit.renderer.enabled = true;
-			gg.renderer.enabled = true;
+			topScoreFont.renderer.enabled = true;
 			content.image = back;
 			// The skin is shared; the music button below overwrites these backgrounds.
 			GUI.skin.button.normal.background = (Texture2D)content.image;
